@@ -152,7 +152,7 @@ public class AppInAppGetter : MonoBehaviour {
 		if (LengthZoneB == 0) return null;
 		// Picks from indices 0..3, so games_zoneB needs at least four entries or this throws
 		// IndexOutOfRangeException.
-		indexGame_ZoneB = Random.Range(0,4);
+		indexGame_ZoneB = UnityEngine.Random.Range(0,4);
 
 		/**
 		 * Code dam bao ko bi trung game khi show app recat
@@ -165,7 +165,7 @@ public class AppInAppGetter : MonoBehaviour {
 			checkForReapeat = 0;
 			while(indexGame_ZoneB == prevZoneUsed)
 			{
-				indexGame_ZoneB = Random.Range(0,3);
+				indexGame_ZoneB = UnityEngine.Random.Range(0,3);
 			}
 		}
 		else
