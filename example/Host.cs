@@ -84,7 +84,7 @@ public static class Host
 		SpriteRenderer render = g.GetComponent<SpriteRenderer>();
 		if (render != null) text += ", sprite " + (render.sprite == null ? "none" : render.sprite.name);
 		Animator animator = g.GetComponent<Animator>();
-		if (animator != null) text += ", animator " + (animator.enabled ? "on" : "off") + " state " + animator.GetInteger("state");
+		if (animator != null) text += ", animator " + (animator.enabled ? "on" : "off") + " speed " + animator.speed + " state " + animator.GetInteger("state");
 		return text;
 	}
 }

@@ -12,6 +12,7 @@ public static class Scenes
 		Engine.Register("Loading", Loading);
 		Engine.Register("Intro", Intro);
 		Engine.Register("Play1", Play1);
+		Engine.Register("Man1", Man1);
 	}
 
 	static void Splash () {
@@ -239,6 +240,96 @@ public static class Scenes
 		}
 		grapes.GetComponent<DrapItem>().Help = thinking.HelpItems[1];
 		light.Help = thinking.HelpItems[7];
+	}
+
+	/// <summary>The bath round: shampoo, body wash and foaming oil, each rubbed to foam by the sponge and rinsed by the tap.</summary>
+	static void Man1 () {
+		Camera(false);
+		Effects(Obj("BGScreen"), 2);
+		GameObject mom = Mom();
+		MomState clap = mom.AddComponent<MomState>();
+		Animator hand = Obj("TayMe", -1.2f, -0.5f).AddComponent<Animator>();
+		GameObject particles = Particles();
+		GameObject next = Obj("BTNext", 4.5f, -3.5f);
+		next.AddComponent<Animator>().enabled = false;
+
+		GameObject baby = Obj("Baby");
+		Source(baby, null);
+		SoundEffect babyVoice = baby.AddComponent<SoundEffect>();
+		babyVoice.audio_BabySmile = Clip("baby smile");
+		babyVoice.indexSoundBG = 2;
+		ControlState face = baby.AddComponent<ControlState>();
+		face.animator_mieng = Obj("MiengBe", 0, 1.2f, baby).AddComponent<Animator>();
+		face.animator_mat = Obj("MatBe", 0, 1.5f, baby).AddComponent<Animator>();
+		face.animator_longmay = Obj("LongMayBe", 0, 1.6f, baby).AddComponent<Animator>();
+		face.MomAni = mom.GetComponent<Animator>();
+		Obj("Dau", 0, 1.5f, baby);
+		Obj("Nguoi", 0, -0.5f, baby);
+		GameObject shampooSpots = Spots("BotDau", 1.5f, baby);
+		GameObject washSpots = Spots("BotTam", -0.5f, baby);
+		GameObject oilFoam = Spots("BotTaoBot", 0, baby);
+
+		GameObject sponge = Item("BongTam", -3, 1.5f, true, false);
+		sponge.AddComponent<Animator>();
+		sponge.AddComponent<ActiveToPlay>();
+		Bongtam rub = sponge.AddComponent<Bongtam>();
+		rub.TargetName = "Bot";
+		rub.enabled = false;
+		GameObject foam = Engine.Prefab("Boteff");
+		foam.tag = "Boteff";
+		foam.AddComponent<ParticleSystem>();
+		foam.AddComponent<SoapDestroy>();
+		Box(foam, true);
+		rub.Boteff = foam;
+
+		GameObject shampoo = Item("DauGoi", -4, 3, true, true);
+		shampoo.GetComponent<DrapItem>().stateActionToPlayAnimation = 1;
+		shampoo.AddComponent<Animator>();
+		shampoo.AddComponent<Daugoi>().NextControl = sponge;
+		shampoo.AddComponent<VisibleOJ>().OJView = shampooSpots;
+
+		GameObject wash = Item("DauTam", -4, 0, true, false);
+		wash.AddComponent<ActiveToPlay>();
+		wash.AddComponent<dautam>().NextControl = sponge;
+		wash.AddComponent<VisibleOJ>().OJView = washSpots;
+
+		GameObject oil = Item("DauTaoBot", -4, -2, true, false);
+		oil.AddComponent<ActiveToPlay>();
+		Dautaobot foaming = oil.AddComponent<Dautaobot>();
+		foaming.effBot = oilFoam;
+		foaming.particles = particles;
+		foaming.NextControl = sponge;
+		foaming.HandAni = hand;
+		foaming.MomAni = clap;
+
+		GameObject tap = Item("VoiNuoc", 4, 2, true, false);
+		tap.GetComponent<BoxCollider2D>().size = new Vector2(2.4f, 0.8f);
+		tap.AddComponent<ActiveToPlay>();
+		tap.AddComponent<TweenManager>();
+		Voinuoc water = tap.AddComponent<Voinuoc>();
+		water.particles = particles;
+		water.effwater = Hidden(Obj("NuocChay", 0, -0.5f, tap));
+		water.NextControl_1 = wash;
+		water.NextControl_2 = oil;
+		water.BTNext = next;
+		water.HandAni = hand;
+		water.Help1 = Obj("HelpVoiNuoc1", 0, 0.6f, tap);
+		water.Help2 = Hidden(Obj("HelpVoiNuoc2", -2, 0));
+		water.Help3 = Hidden(Obj("HelpVoiNuoc3", -2, -1));
+		water.Mom = clap;
+		water.enabled = false;
+		rub.NextControl = tap;
+	}
+
+	/// <summary>Three spots in a row, hidden until shown, tagged for the sponge.</summary>
+	static GameObject Spots (string name, float y, GameObject baby) {
+		GameObject group = Hidden(Obj(name, 0, y, baby));
+		for (int i = 0; i < 3; i++) {
+			GameObject spot = Obj(name + (i + 1), 0.8f * (i - 1), 0, group);
+			spot.tag = "Bot";
+			Box(spot, true);
+		}
+		return group;
 	}
 
 	static GameObject Obj (string name, float x = 0, float y = 0, GameObject parent = null) {
