@@ -22,7 +22,7 @@ public static class Host
 		Engine.Load("Splash");
 	}
 
-	/// <summary>One typed command: wait S, click NAME, drag NAME TARGET, send NAME MESSAGE, load SCENE, show NAME, quit.</summary>
+	/// <summary>One typed command: wait S, click NAME, drag NAME TARGET, key back, send NAME MESSAGE, load SCENE, show NAME, quit.</summary>
 	public static void Do (string command) {
 		string[] words = command.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
@@ -52,6 +52,10 @@ public static class Host
 			Engine.Release();
 			Engine.Frame();
 			break;
+		case "key":
+			Engine.Back();
+			Engine.Frame();
+			break;
 		case "send":
 			if ((target = Find(string.Join(" ", words.Skip(1).Take(words.Length - 2)))) == null) break;
 			target.SendMessage(words.Last(), SendMessageOptions.RequireReceiver);
@@ -68,7 +72,7 @@ public static class Host
 			Engine.quit = true;
 			break;
 		default:
-			Console.WriteLine("commands: wait S, click NAME, drag NAME TARGET, send NAME MESSAGE, load SCENE, show NAME, quit");
+			Console.WriteLine("commands: wait S, click NAME, drag NAME TARGET, key back, send NAME MESSAGE, load SCENE, show NAME, quit");
 			break;
 		}
 	}

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,20 +7,21 @@ public class StartTests
 {
 	[Fact]
 	public void SplashPlaysTheVoiceThenLoadsHomeWithTheMusic () {
-		Host.Start();
-		Host.Do("wait 6");
-		Assert.Contains(Engine.Lines, l => l.EndsWith("BG plays intro voice"));
-		Assert.Contains(Engine.Lines, l => l.EndsWith("scene Home loaded"));
+		Game.Start("wait 6");
+		Assert.True(Game.Printed("BG plays intro voice"));
+		Assert.True(Game.Printed("ad: banner hidden"));
+		Assert.True(Game.Printed("scene Home loaded"));
+		Assert.True(Game.Printed("ad: banner shown"));
 		Assert.NotNull(GameObject.Find("BGScreen"));
-		Assert.True(GameObject.Find("BG").GetComponent<Sound>().audioBG.isPlaying);
+		Assert.True(Game.Get<Sound>("BG").audioBG.isPlaying);
 	}
 
 	[Fact]
 	public void WithSoundOffTheSplashIsSilent () {
 		Host.Start();
 		PlayerPrefs.SetInt("IsSound", 1);
-		Host.Do("wait 6");
+		Game.Do("wait 6");
 		Assert.DoesNotContain(Engine.Lines, l => l.Contains(" plays "));
-		Assert.Contains(Engine.Lines, l => l.EndsWith("scene Home loaded"));
+		Assert.True(Game.Printed("scene Home loaded"));
 	}
 }

@@ -14,7 +14,7 @@ namespace UnityEngine
 		public const float Step = 0.02f;
 		public static float time;
 		public static bool quit;
-		internal static bool building, down;
+		internal static bool building, down, back;
 		internal static Vector3 pointer;
 		static bool held, released;
 		static GameObject pressed, hover;
@@ -43,7 +43,7 @@ namespace UnityEngine
 			foreach (GameObject o in objects.ToList()) Remove(o);
 			timers.Clear(); routines.Clear(); doomed.Clear(); touching.Clear(); Lines.Clear();
 			PlayerPrefs.DeleteAll();
-			time = 0; quit = false; held = down = released = false; pressed = hover = null; pendingLoad = null;
+			time = 0; quit = false; held = down = back = released = false; pressed = hover = null; pendingLoad = null;
 			Time.timeScale = 1; AudioListener.pause = false;
 		}
 
@@ -78,6 +78,7 @@ namespace UnityEngine
 		public static void Press (Vector3 at) { pointer = at; down = held = true; }
 		public static void Move (Vector3 to) { pointer = to; }
 		public static void Release () { released = true; }
+		public static void Back () { back = true; }
 
 		public static void Frame () {
 			Time.deltaTime = Step * Time.timeScale;
@@ -98,7 +99,7 @@ namespace UnityEngine
 				if (r.Key.gone || !r.Key.gameObject.activeInHierarchy) routines.Remove(r);
 				else if (!Resume(r.Value)) routines.Remove(r);
 			}
-			down = false;
+			down = back = false;
 			foreach (Object o in doomed.ToList()) {
 				GameObject g = o as GameObject;
 				if (g != null) Remove(g);

@@ -46,7 +46,11 @@ namespace UnityEngine
 	{
 		public static Vector3 mousePosition { get { return Engine.pointer; } }
 		public static bool GetMouseButtonDown (int button) { return button == 0 && Engine.down; }
+		public static bool GetKeyDown (KeyCode key) { return key == KeyCode.Escape && Engine.back; }
 	}
+
+	/// <summary>Escape is the device's back key.</summary>
+	public enum KeyCode { Escape }
 
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
