@@ -28,7 +28,7 @@ namespace UnityEngine
 		internal static string pendingLoad;
 		public static readonly List<string> Lines = new List<string>();
 
-		class Timer { public float at, repeat; public MonoBehaviour owner; public string method; public Action act; }
+		class Timer { public float at, repeat; public Component owner; public string method; public Action act; }
 
 		public static void Say (string text) {
 			string line = string.Format(System.Globalization.CultureInfo.InvariantCulture, "[{0,6:0.00}] {1}", time, text);
@@ -119,6 +119,8 @@ namespace UnityEngine
 		}
 
 		static void Pointer () {
+			if (pressed != null && pressed.gone) pressed = null;
+			if (hover != null && hover.gone) hover = null;
 			GameObject hit = HitAt(pointer);
 			if (hit != hover) {
 				if (hover != null) hover.Send("OnMouseExit", null, false);
@@ -184,7 +186,7 @@ namespace UnityEngine
 
 		internal static void Destroy (Object o) { if (o != null) doomed.Add(o); }
 
-		internal static void After (float delay, float repeat, MonoBehaviour owner, string method, Action act) {
+		internal static void After (float delay, float repeat, Component owner, string method, Action act) {
 			timers.Add(new Timer { at = time + delay, repeat = repeat, owner = owner, method = method, act = act });
 		}
 

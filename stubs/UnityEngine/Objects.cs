@@ -258,7 +258,7 @@ namespace UnityEngine
 			Engine.Say(name + " plays " + (clip == null ? "nothing" : clip.name));
 		}
 
-		public void PlayDelayed (float delay) { Engine.After(delay, 0, null, null, Play); }
+		public void PlayDelayed (float delay) { Engine.After(delay, 0, this, null, Play); }
 
 		public void Stop () {
 			if (isPlaying) Engine.Say(name + " stops " + (clip == null ? "nothing" : clip.name));
