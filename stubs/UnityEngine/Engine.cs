@@ -91,7 +91,7 @@ namespace UnityEngine
 			Triggers();
 			foreach (Timer t in timers.ToList()) {
 				if (t.owner != null && t.owner.gone) { timers.Remove(t); continue; }
-				if (t.at > time + 1e-4f) continue;
+				if (t.at > time + 1e-4f || !timers.Contains(t)) continue;
 				if (t.repeat > 0) t.at += t.repeat; else timers.Remove(t);
 				if (t.act != null) t.act(); else Call(t.owner, t.method);
 			}
