@@ -1,6 +1,7 @@
 // The host program: it does the engine's part for the game's scripts. It registers a builder for
 // each scene it knows (Scenes.cs), starts the server stand-in, loads the Splash scene, runs frames
 // and reads typed commands that stand in for the player's hands and the engine's own events.
+// Started with --offline it leaves the server stand-in off, as a device without network.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -8,15 +9,17 @@ using UnityEngine;
 
 public static class Host
 {
-	static void Main () {
-		Start();
+	static void Main (string[] args) {
+		Start(args.Contains("--offline"));
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null) Do(line);
 	}
 
-	/// <summary>Starts the game afresh from its first scene.</summary>
-	public static void Start () {
-		Server.Start();
+	/// <summary>Starts the game afresh from its first scene, online or as a device without network.</summary>
+	public static void Start (bool offline = false) {
+		if (offline) Server.Stop();
+		else Server.Start();
+		Application.internetReachability = offline ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
 		Engine.Reset();
 		Scenes.Register();
 		Engine.Load("Splash");

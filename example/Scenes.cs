@@ -28,16 +28,18 @@ public static class Scenes
 
 		GameObject ads = Obj("LoadAdsApp");
 		ads.AddComponent<TestConnect>().LinkServer = Server.Url("connect.txt");
-		ads.AddComponent<LoadXmlImage>();
+		ads.AddComponent<LoadXmlImage>().LinkServer = Server.Url("promo.xml");
 		ads.AddComponent<LoadRemotePolicy>().LinkServer = Server.Url("policy.xml");
-		ads.AddComponent<LoadAdsInApp>();
-		ads.AddComponent<LoadAdsInApp_ZoneB>();
+		ads.AddComponent<LoadAdsInApp>().LinkServer = Server.Url("zoneac.xml");
+		ads.AddComponent<LoadAdsInApp_ZoneB>().LinkServer = Server.Url("zoneb.xml");
 		Obj("AdsManager").AddComponent<MyAdsManager>();
 		Camera(false);
 	}
 
 	static void Home () {
-		Camera(true);
+		Camera(true).dialogQuit = Dialog();
+		AdsAC("AdsAC", -4, -3, true, null);
+		Promo("XmlImage", 4, -3, true, null);
 		Effects(Obj("BGScreen"), 0);
 		GameObject popup = Obj("TermOfUse");
 		popup.AddComponent<TermOfUse>().npt = TermOfUse.NPT.VALLETO;
@@ -70,7 +72,7 @@ public static class Scenes
 
 	/// <summary>The bedtime round: the baby's wishes, the items that meet them and the end button.</summary>
 	static void Play1 () {
-		Camera(true);
+		Camera(true).dialogQuit = Dialog();
 		Effects(Obj("BGScreen"), 1);
 		GameObject mom = Mom();
 		Animator momAnimator = mom.GetComponent<Animator>();
@@ -216,6 +218,8 @@ public static class Scenes
 		change.Item = looks;
 		change.menu1 = Hidden(Obj("Menu1", -2, 0));
 		change.menu2 = Hidden(Obj("Menu2", 2, 0));
+		AdsAC("AdsACEnd", 0, 0, false, change.menu1);
+		Promo("XmlImageEnd", 0, 0, false, change.menu2);
 		change.isEnd = true;
 		Chan cover = blanket.AddComponent<Chan>();
 		cover.BabyStateCtrl = state;
@@ -374,11 +378,57 @@ public static class Scenes
 		return source;
 	}
 
-	static void Camera (bool fullScreen) {
+	static FullScreen Camera (bool fullScreen) {
 		GameObject g = Obj("Main Camera");
 		g.tag = "MainCamera";
 		g.AddComponent<Camera>();
-		if (fullScreen) g.AddComponent<FullScreen>();
+		return fullScreen ? g.AddComponent<FullScreen>() : null;
+	}
+
+	/// <summary>The quit dialog, closed: both layouts' backgrounds and buttons, and the two zone B banners.</summary>
+	static GameObject Dialog () {
+		GameObject g = Hidden(Obj("DialogQuit"));
+		DialogQuit dialog = g.AddComponent<DialogQuit>();
+		dialog.bg1 = Obj("bg1", 0, 0, g);
+		dialog.bg2 = Obj("bg2", 0, 0, g);
+		dialog.frames = Obj("frames", 0, 1, g);
+		dialog.img1 = Banner("img1", -1.5f, 1, g);
+		dialog.img1.AddComponent<AppInAppAdsZoneB>();
+		dialog.img2 = Banner("img2", 1.5f, 1, g);
+		dialog.img2.AddComponent<AppInAppAdsZoneB>();
+		dialog.rateButt = Button("rateButt", 0, -0.6f, g, "MoreGame");
+		dialog.no1 = Button("no1", -1.5f, -1.8f, g, "ContinueGame");
+		dialog.yes1 = Button("yes1", 1.5f, -1.8f, g, "QuitGame");
+		dialog.no2 = Button("no2", -1.5f, -1.8f, g, "ContinueGame");
+		dialog.yes2 = Button("yes2", 1.5f, -1.8f, g, "QuitGame");
+		Button("otherGame", 0, -2.8f, g, "OtherGame");
+		return g;
+	}
+
+	/// <summary>A promotion banner: a sprite and a collider that its script turns on once it has an entry.</summary>
+	static GameObject Banner (string name, float x, float y, GameObject parent) {
+		GameObject g = Obj(name, x, y, parent);
+		g.AddComponent<SpriteRenderer>();
+		Box(g, false);
+		return g;
+	}
+
+	/// <summary>Zone AC's banner cycling its sheet, over a frame that it shows with it.</summary>
+	static void AdsAC (string name, float x, float y, bool first, GameObject parent) {
+		GameObject frame = Obj(name + "BG", x, y, parent);
+		AppInAppAds ads = Banner(name, x, y, parent).AddComponent<AppInAppAds>();
+		ads.renderBG = frame.AddComponent<SpriteRenderer>();
+		ads.renderBG.enabled = false;
+		ads.isFirst = first;
+	}
+
+	/// <summary>The promo image, with its button sending gotoLink.</summary>
+	static void Promo (string name, float x, float y, bool first, GameObject parent) {
+		GameObject g = Obj(name, x, y, parent);
+		XmlImage image = g.AddComponent<XmlImage>();
+		image.myXmlImage = g.AddComponent<SpriteRenderer>();
+		image.isFirst = first;
+		Button("Btn" + name, 0, 0, g, "gotoLink");
 	}
 
 	/// <summary>A button as the game's own: a collider and a PressButtonInDialogQuit sending mess to OJReceive.</summary>

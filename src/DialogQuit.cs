@@ -119,5 +119,6 @@ public class DialogQuit : MonoBehaviour {
 	}
 
 	public void OtherGame(){
+		MyAdsManager.ShowMoreGame();
 	}
 }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using System.Xml;
 
 /// <summary>
 /// Persists across scenes; loads zone AC and ACEnd entries from the given id and image URL.
@@ -40,12 +41,17 @@ public class LoadAdsInApp : MonoBehaviour {
 	void Update () {
 	}
 
+	void Start(){
+		RequestFromServer();
+	}
+
 	public void RequestFromServer(){
 		WWW www = new WWW( LinkServer );
 		StartCoroutine(WaitForRequestData(www));
 	}
 	/// <summary>
-	/// Only stores the response; nothing here parses it.
+	/// Hands the reply's zone AC ids and sheet, then its end ids and sheet, to ParseDataServer and
+	/// ParseDataServerEnd.
 	/// </summary>
 	IEnumerator WaitForRequestData(WWW www) {
 		yield return www;
@@ -53,6 +59,12 @@ public class LoadAdsInApp : MonoBehaviour {
 		{
 
 			JsonData = www.text.ToString();
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.XmlResolver = null;
+			xmlDoc.LoadXml(JsonData);
+			XmlNodeList data = xmlDoc.ChildNodes[1].ChildNodes;
+			ParseDataServer(data[0].InnerText, data[1].InnerText);
+			ParseDataServerEnd(data[2].InnerText, data[3].InnerText);
 		} 
 	}
 

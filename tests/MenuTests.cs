@@ -76,7 +76,7 @@ public class MenuTests
 		LoadRemotePolicy policy = Game.Get<LoadRemotePolicy>("LoadAdsApp");
 		Assert.Equal(new[] { 4, 2, 2 }, new[] { policy.loadTime, policy.showTime, policy.caseToUse });
 
-		Host.Start();
+		Game.Start();
 		Game.Get<LoadRemotePolicy>("LoadAdsApp").LinkServer = "http://localhost:9/policy.xml";
 		Game.Do("wait 6", "load Loading", "wait 0.1");
 		policy = Game.Get<LoadRemotePolicy>("LoadAdsApp");

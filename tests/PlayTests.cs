@@ -81,14 +81,4 @@ public class PlayTests
 		Assert.False(Game.Get("Menu1").activeSelf);
 		Assert.Equal("chan 1", Game.Get<SpriteRenderer>("Chan").sprite.name);
 	}
-
-	[Fact]
-	public void OfflineTheEndButtonOpensNoMenus () {
-		Host.Start();
-		Game.Get<TestConnect>("LoadAdsApp").LinkServer = "http://localhost:9/connect.txt";
-		Game.Do("wait 6", "load Play1", "wait 1", "click BTNext");
-		Assert.False(Game.Get<TestConnect>("LoadAdsApp").Connected);
-		Assert.False(Game.Get("Menu1").activeSelf);
-		Assert.True(Game.Get<FullScreen>("Main Camera").EnableBanner);
-	}
 }

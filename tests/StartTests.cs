@@ -18,7 +18,7 @@ public class StartTests
 
 	[Fact]
 	public void WithSoundOffTheSplashIsSilent () {
-		Host.Start();
+		Game.Start();
 		PlayerPrefs.SetInt("IsSound", 1);
 		Game.Do("wait 6");
 		Assert.DoesNotContain(Engine.Lines, l => l.Contains(" plays "));

@@ -41,10 +41,10 @@ namespace UnityEngine
 		/// <summary>Empties the whole scene, kept objects too, and the engine's state.</summary>
 		public static void Reset () {
 			foreach (GameObject o in objects.ToList()) Remove(o);
+			Time.timeScale = 1; AudioListener.pause = false;
 			timers.Clear(); routines.Clear(); doomed.Clear(); touching.Clear(); Lines.Clear();
 			PlayerPrefs.DeleteAll();
 			time = 0; quit = false; held = down = back = released = false; pressed = hover = null; pendingLoad = null;
-			Time.timeScale = 1; AudioListener.pause = false;
 		}
 
 		public static void Load (string scene) {
@@ -71,8 +71,9 @@ namespace UnityEngine
 			return objects.LastOrDefault(o => o.name == name);
 		}
 
+		/// <summary>Runs frames for that many seconds of real time; the game's time stands still while it is paused.</summary>
 		public static void Run (float seconds) {
-			for (float end = time + seconds - Step / 2; time < end && !quit; ) Frame();
+			for (int n = (int)Math.Round(seconds / Step); n > 0 && !quit; n--) Frame();
 		}
 
 		public static void Press (Vector3 at) { pointer = at; down = held = true; }
@@ -172,6 +173,7 @@ namespace UnityEngine
 				g.awake = true;
 				foreach (Component c in g.components.ToList()) Call(c, "Awake");
 			}
+			if (!g.activeInHierarchy) return;
 			foreach (Behaviour b in g.components.OfType<Behaviour>().ToList()) if (b.enabled) Call(b, "OnEnable");
 			foreach (GameObject child in objects.Where(o => o.parent == g && o.activeSelf).ToList()) Wake(child);
 		}

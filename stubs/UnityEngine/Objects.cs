@@ -203,7 +203,7 @@ namespace UnityEngine
 		public Rect rect;
 
 		public static Sprite Create (Texture2D texture, Rect rect, Vector2 pivot) {
-			return new Sprite { texture = texture, rect = rect, name = "sprite " + rect.width + "x" + rect.height };
+			return new Sprite { texture = texture, rect = rect, name = "sprite " + rect.width + "x" + rect.height + " at " + rect.x + "," + rect.y };
 		}
 	}
 
@@ -268,7 +268,15 @@ namespace UnityEngine
 
 	public static class AudioListener
 	{
-		public static bool pause;
+		static bool paused;
+
+		public static bool pause {
+			get { return paused; }
+			set {
+				if (paused != value) Engine.Say(value ? "sound paused" : "sound resumed");
+				paused = value;
+			}
+		}
 	}
 
 	public class ParticleSystem : Component

@@ -38,8 +38,17 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float timeScale = 1;
+		static float scale = 1;
 		public static float deltaTime;
+
+		/// <summary>0 pauses the game: its time, Invoke timers and deltaTime stand still.</summary>
+		public static float timeScale {
+			get { return scale; }
+			set {
+				if ((scale == 0) != (value == 0)) Engine.Say(value == 0 ? "game paused" : "game runs");
+				scale = value;
+			}
+		}
 	}
 
 	public static class Input
@@ -57,7 +66,8 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static bool isEditor { get { return false; } }
-		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+		/// <summary>Set by the host: NotReachable when it runs offline.</summary>
+		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static void LoadLevel (string name) { Engine.pendingLoad = name; }
 		public static void OpenURL (string url) { Engine.Say("opens URL " + url); }
 		public static void Quit () { Engine.Say("Quit"); Engine.quit = true; }
