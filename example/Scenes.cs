@@ -364,7 +364,7 @@ public static class Scenes
 		return box;
 	}
 
-	static AudioClip Clip (string name) { return new AudioClip { name = name }; }
+	static AudioClip Clip (string name) { return new AudioClip { name = name, length = 2 }; }
 
 	static Sprite Art (string name) { return new Sprite { name = name }; }
 

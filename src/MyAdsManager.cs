@@ -16,7 +16,7 @@ public class MyAdsManager : MonoBehaviour {
 	public static string myURL = "market://search?q=pub:Sample+Studio";
 	
 	/// <summary>
-	/// Never raised in the code shown, so the cap of four never trips here.
+	/// Counts the interstitials shown; after four, no more are shown.
 	/// </summary>
 	private static int numAdsShow = 0;
 	
@@ -90,6 +90,7 @@ public class MyAdsManager : MonoBehaviour {
 		// to wait.
 		if (numAdsShow < 4 && interstitial.IsLoaded()) {
 			interstitial.Show ();
+			numAdsShow++;
 		}
 	}
 	

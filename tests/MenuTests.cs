@@ -71,6 +71,18 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void AfterFourInterstitialsTheFifthLoadingScreenShowsNoneAndStillLoadsItsScene () {
+		Game.Start("wait 6");
+		PlayerPrefs.SetInt("Scene", 1);
+		for (int i = 0; i < 5; i++) Game.Do("load Loading", "wait 3.5");
+		Assert.Equal(4, Game.Count("ad: interstitial shown"));
+		Assert.Equal(4, Game.Count("scene Play1 loaded"));
+		Game.Do("wait 1");
+		Assert.Equal(5, Game.Count("scene Play1 loaded"));
+		Assert.Equal(4, Game.Count("ad: interstitial shown"));
+	}
+
+	[Fact]
 	public void PolicyComesFromTheServerFileOrStaysAtTheDefaults () {
 		Game.Start("wait 6");
 		LoadRemotePolicy policy = Game.Get<LoadRemotePolicy>("LoadAdsApp");

@@ -30,6 +30,8 @@ public class PlayTests
 		Assert.Equal(4, Face("MiengBe"));
 		Game.Do("wait 4");
 		Assert.Null(Game.Get("BinhSua1"));
+		Game.Do("click DiaNho");
+		Assert.False(Game.Get("ChumNho").activeSelf);
 		Game.Do("wait 6", "click DiaNho", "drag ChumNho Mieng", "wait 4");
 		Assert.True(Game.Get("VetBan").activeSelf);
 		Game.Do("wait 6", "drag KhanGiay Mieng", "wait 3.5");
@@ -80,5 +82,7 @@ public class PlayTests
 		Game.Do("click BTNext");
 		Assert.False(Game.Get("Menu1").activeSelf);
 		Assert.Equal("chan 1", Game.Get<SpriteRenderer>("Chan").sprite.name);
+		for (int i = 0; i < 30; i++) Game.Do("wait 2.1", "click BTNext");
+		Assert.True(Game.Count("BG plays beautiful") > 1);
 	}
 }

@@ -142,7 +142,7 @@ namespace UnityEngine
 
 		/// <summary>The object whose enabled collider holds the point; of several, the one centred nearest.</summary>
 		public static GameObject HitAt (Vector3 p) {
-			return Live<Collider2D>().Where(c => c.enabled && c.OverlapPoint(new Vector2(p.x, p.y)))
+			return Live<Collider2D>().Where(c => c.OverlapPoint(new Vector2(p.x, p.y)))
 				.OrderBy(c => Math.Abs(c.transform.position.x - p.x) + Math.Abs(c.transform.position.y - p.y))
 				.Select(c => c.gameObject).FirstOrDefault();
 		}

@@ -213,7 +213,7 @@ namespace UnityEngine
 
 		public bool OverlapPoint (Vector2 point) {
 			Vector3 p = transform.position;
-			return Math.Abs(point.x - p.x) <= Size.x / 2 && Math.Abs(point.y - p.y) <= Size.y / 2;
+			return enabled && Math.Abs(point.x - p.x) <= Size.x / 2 && Math.Abs(point.y - p.y) <= Size.y / 2;
 		}
 
 		internal bool Overlaps (Collider2D other) {
@@ -244,17 +244,22 @@ namespace UnityEngine
 		}
 	}
 
-	public class AudioClip : Object { }
+	public class AudioClip : Object { public float length; }
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1;
 		public bool loop;
-		public bool isPlaying { get; private set; }
+		bool playing;
+		float started;
+
+		/// <summary>A clip that doesn't loop ends once it has played its length.</summary>
+		public bool isPlaying { get { return playing && (loop || clip != null && Engine.time < started + clip.length); } }
 
 		public void Play () {
-			isPlaying = true;
+			playing = true;
+			started = Engine.time;
 			Engine.Say(name + " plays " + (clip == null ? "nothing" : clip.name));
 		}
 
@@ -262,7 +267,7 @@ namespace UnityEngine
 
 		public void Stop () {
 			if (isPlaying) Engine.Say(name + " stops " + (clip == null ? "nothing" : clip.name));
-			isPlaying = false;
+			playing = false;
 		}
 	}
 
