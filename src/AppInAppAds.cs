@@ -41,8 +41,8 @@ public class AppInAppAds : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// Connect is only set if LoadAdsApp exists, so this throws when that object is missing.
-		if(!Connect.Connected && render.sprite != null)
+		// Without a LoadAdsApp object there is no connection check, so the banner stays hidden.
+		if((Connect == null || !Connect.Connected) && render.sprite != null)
 		{
 			render.sprite = null;
 			myColl.enabled = false;
@@ -77,9 +77,11 @@ public class AppInAppAds : MonoBehaviour {
 				site = game.GetLink();
 				imgSprite = game.GetImage();
 			}
-			if(Connect.Connected && site != null && site != string.Empty && imgSprite != null)
+			if(Connect != null && Connect.Connected && site != null && site != string.Empty && imgSprite != null)
 			{
 				renderBG.enabled = true;
+				// The quadrant made on the last call is replaced, so it is released.
+				if(numberToshow > 0) Destroy(render.sprite);
 				numberToshow ++;
 				// Counter cycles 1,2,3,4,1...
 				if(numberToshow == 5) numberToshow = 1;

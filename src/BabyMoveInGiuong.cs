@@ -27,7 +27,7 @@ public class BabyMoveInGiuong : MonoBehaviour {
 		transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0f));
 
 		// Offsets the think bubble back by the 0.4 shift that ThinkKhanquangco added to y.
-		ThinkOJ.transform.position = new Vector3 (ThinkOJ.transform.position.x+0.4f,
+		ThinkOJ.transform.position = new Vector3 (ThinkOJ.transform.position.x,
 		                                          ThinkOJ.transform.position.y-0.4f,
 		                                          ThinkOJ.transform.position.z);
 		ThinkOJ.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0f));

@@ -70,13 +70,13 @@ public class LoadAdsInApp_ZoneB : MonoBehaviour {
 			mSprites[0] = Sprite.Create(tex, new Rect(0,tex.height/2,tex.width/2,tex.height/2), new Vector2(0.5f,0.5f));
 			mSprites[1] = Sprite.Create(tex, new Rect(tex.width/2,tex.height/2,tex.width/2,tex.height/2), new Vector2(0.5f,0.5f));
 		}
-		// Runs on failure too; mSprites is then null, so setImage throws on the first entry.
+		// Runs on failure too; the ids are then pushed without an image.
 		setImage ();
 	}
 	
 	void setImage () {
 		// More than four ids overflow mSprites.
-		AppInAppGetter.PushGame_ZoneB(linkID, mSprites[indexGame]);
+		AppInAppGetter.PushGame_ZoneB(linkID, mSprites != null ? mSprites[indexGame] : null);
 		indexGame ++;
 		// Later ids reuse the loaded sheet; "NONE" skips the download.
 		if (indexGame < ListDatagame.Length) ParseDataGame("NONE");

@@ -109,9 +109,9 @@ public class Loading : MonoBehaviour {
 		GameObject.Find("ImageLoad").GetComponent<Animator>().speed = animationShow;
 		GameObject.Find("ImageLoad").GetComponent<Animator>().enabled = true;
 
-		// Called directly once so timeSpend is 0 before the repeat; with loadTime 0 this call
-		// already runs Next.
-		doLoadingCount();
+		// Called directly once so timeSpend is 0 before the repeat; with loadTime 0 the branch
+		// below leaves on its own.
+		if (loadTime != 0) doLoadingCount();
 		if (loadTime == 0)
 		{
 			if (MyAdsManager.GetNumAdsShow() < 4)
@@ -119,6 +119,7 @@ public class Loading : MonoBehaviour {
 				if (MyAdsManager.interstitial.IsLoaded())
 				{   
 					CancelInvoke();
+					Next();
 					MyAdsManager.ShowInterStitial();
 				}
 				else
@@ -182,9 +183,8 @@ public class Loading : MonoBehaviour {
 			Next ();
 		}
 		
-		// Runs after the loadTime check, so when showTime <= loadTime the final tick may call Next
-		// again and show an ad as the scene changes.
-		if (timeSpend >= showTime)
+		// Only before loadTime: the final tick leaves without an ad.
+		else if (timeSpend >= showTime)
 		{
 			ShowInterStitial();
 		}

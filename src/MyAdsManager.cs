@@ -99,6 +99,7 @@ public class MyAdsManager : MonoBehaviour {
 	/// match.
 	/// </summary>
 	public void HandleInterstitialClosed(object sender, System.EventArgs args){
+		interstitial.Destroy ();
 		interstitial = new InterstitialAd(INTERSTITITALID);
 		interstitial.OnAdClosed += HandleInterstitialClosed;
 		

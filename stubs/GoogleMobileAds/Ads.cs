@@ -46,6 +46,11 @@ namespace GoogleMobileAds.Api
 			loaded = false;
 			if (OnAdClosed != null) OnAdClosed(this, EventArgs.Empty);
 		}
+
+		public void Destroy () {
+			loaded = false;
+			Engine.Say("ad: interstitial destroyed");
+		}
 	}
 
 	public enum PurchaseResolutionType { }
