@@ -109,9 +109,6 @@ public class Loading : MonoBehaviour {
 		GameObject.Find("ImageLoad").GetComponent<Animator>().speed = animationShow;
 		GameObject.Find("ImageLoad").GetComponent<Animator>().enabled = true;
 
-		// Called directly once so timeSpend is 0 before the repeat; with loadTime 0 the branch
-		// below leaves on its own.
-		if (loadTime != 0) doLoadingCount();
 		if (loadTime == 0)
 		{
 			if (MyAdsManager.GetNumAdsShow() < 4)
@@ -134,6 +131,8 @@ public class Loading : MonoBehaviour {
 		}
 		else
 		{
+			// Called directly once so timeSpend is 0 before the repeat.
+			doLoadingCount();
 			InvokeRepeating("doLoadingCount", 1, 1);
 		}
 
