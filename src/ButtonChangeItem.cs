@@ -41,8 +41,7 @@ public class ButtonChangeItem : MonoBehaviour {
 		if(Time.timeScale == 0) return;
 
 		// Random am thanh tamquattuongdai
-		int _rand = Random.Range(0,2);
-		if(_rand == 0)
+		if(Random.Range(0,2) == 0)
 		{
 			GameObject.Find ("BG").GetComponent<Sound>().PlayAudioBeautyful();
 		}

@@ -51,10 +51,8 @@ public class DialogQuit : MonoBehaviour {
 			yes2.SetActive(false);
 			img1.SetActive(true);
 			img2.SetActive(true);
-			AppInAppAdsZoneB s = (AppInAppAdsZoneB) img1.GetComponent(typeof(AppInAppAdsZoneB));
-			s.ShowAds();
-			AppInAppAdsZoneB f = (AppInAppAdsZoneB) img2.GetComponent(typeof(AppInAppAdsZoneB));
-			f.ShowAds();
+			img1.GetComponent<AppInAppAdsZoneB>().ShowAds();
+			img2.GetComponent<AppInAppAdsZoneB>().ShowAds();
 		}
 		else {
 			rateButt.SetActive(false);
@@ -66,12 +64,10 @@ public class DialogQuit : MonoBehaviour {
 			no2.SetActive(true);
 			yes2.SetActive(true);
 			if (img1.activeSelf){
-				AppInAppAdsZoneB s = (AppInAppAdsZoneB) img1.GetComponent(typeof(AppInAppAdsZoneB));
-				s.disableShit();
+				img1.GetComponent<AppInAppAdsZoneB>().disableShit();
 			}
 			if (img2.activeSelf) {
-				AppInAppAdsZoneB s = (AppInAppAdsZoneB) img2.GetComponent(typeof(AppInAppAdsZoneB));
-				s.disableShit();
+				img2.GetComponent<AppInAppAdsZoneB>().disableShit();
 			}
 			img1.SetActive(false);
 			img2.SetActive(false);

@@ -58,7 +58,7 @@ public class LoadAdsInApp : MonoBehaviour {
 		if (www.error == null)
 		{
 
-			JsonData = www.text.ToString();
+			JsonData = www.text;
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
 			xmlDoc.LoadXml(JsonData);
@@ -72,7 +72,7 @@ public class LoadAdsInApp : MonoBehaviour {
 		yield return www;
 		if (www.error == null)
 		{
-			Texture2D tex = (Texture2D)www.texture;
+			Texture2D tex = www.texture;
 			Sprite mySprite = Sprite.Create(tex, new Rect(0,0,tex.width,tex.height), new Vector2(0.5f,0.5f));
 			AppInAppGetter.PushGame_ZoneAC(linkID, mySprite);
 		}
@@ -86,8 +86,7 @@ public class LoadAdsInApp : MonoBehaviour {
 	public void ParseDataServerEnd(string gifID1, string gifimg1){
 		// The trailing '|' makes Split produce an extra empty element, so the length is 2 but only
 		// element 0 is loaded.
-		string bb = gifID1 + "###" + gifimg1+ "|";
-		ListDatagameEnd = bb.Split(new char[] {'|'});
+		ListDatagameEnd = (gifID1 + "###" + gifimg1+ "|").Split(new char[] {'|'});
 		AppInAppGetter.SetLengthGameZoneACEnd(ListDatagameEnd.Length);
 		ParseDataGameEnd ();
 	}
@@ -103,7 +102,7 @@ public class LoadAdsInApp : MonoBehaviour {
 		yield return www;
 		if (www.error == null)
 		{
-			Texture2D tex = (Texture2D)www.texture;
+			Texture2D tex = www.texture;
 			Sprite mySprite = Sprite.Create(tex, new Rect(0,0,tex.width,tex.height), new Vector2(0.5f,0.5f));
 			AppInAppGetter.PushGame_ZoneACEnd (linkIDEnd, mySprite);
 		}
@@ -116,8 +115,7 @@ public class LoadAdsInApp : MonoBehaviour {
 		// Fixed delay of 2 for zone AC.
 		AppInAppGetter.TimeDelayImage_ZoneAC = 2;
 
-		string bb = gifID1 + "###" + gifimg1+ "|";
-		ListDatagame = bb.Split(new char[] {'|'});
+		ListDatagame = (gifID1 + "###" + gifimg1+ "|").Split(new char[] {'|'});
 
 		AppInAppGetter.SetLengthGameZoneAC(ListDatagame.Length);
 

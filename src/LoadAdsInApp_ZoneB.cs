@@ -49,7 +49,7 @@ public class LoadAdsInApp_ZoneB : MonoBehaviour {
 		yield return www;
 		if (www.error == null)
 		{
-			JsonData = www.text.ToString();
+			JsonData = www.text;
 			// Responses of 1000 characters or more are ignored.
 			if(JsonData.Length < 1000)
 			{
@@ -62,7 +62,7 @@ public class LoadAdsInApp_ZoneB : MonoBehaviour {
 		Debug.Log (www);
 		if (www.error == null)
 		{
-			Texture2D tex = (Texture2D)www.texture;
+			Texture2D tex = www.texture;
 			// Quadrant order: index 0 top-left, 1 top-right, 2 bottom-left, 3 bottom-right.
 			mSprites = new Sprite[4];
 			mSprites[2] = Sprite.Create(tex, new Rect(0,0,tex.width/2,tex.height/2), new Vector2(0.5f,0.5f));
