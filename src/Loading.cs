@@ -146,12 +146,6 @@ public class Loading : MonoBehaviour {
 			{   
 				MyAdsManager.ShowInterStitial();
 			}
-			else
-			{
-			}
-		}
-		else
-		{	
 		}
 		Next ();
 	}
