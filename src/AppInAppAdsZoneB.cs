@@ -48,7 +48,7 @@ public class AppInAppAdsZoneB : MonoBehaviour {
 	/// Null checks let this run before Awake, for example on an object that has not been active
 	/// yet.
 	/// </summary>
-	public void disableShit() {
+	public void HideAds() {
 		if (render == null) render = GetComponent<SpriteRenderer>();
 		render.enabled = false;
 		if (myColl == null) myColl = GetComponent<BoxCollider2D>();

@@ -64,10 +64,10 @@ public class DialogQuit : MonoBehaviour {
 			no2.SetActive(true);
 			yes2.SetActive(true);
 			if (img1.activeSelf){
-				img1.GetComponent<AppInAppAdsZoneB>().disableShit();
+				img1.GetComponent<AppInAppAdsZoneB>().HideAds();
 			}
 			if (img2.activeSelf) {
-				img2.GetComponent<AppInAppAdsZoneB>().disableShit();
+				img2.GetComponent<AppInAppAdsZoneB>().HideAds();
 			}
 			img1.SetActive(false);
 			img2.SetActive(false);

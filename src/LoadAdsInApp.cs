@@ -10,7 +10,7 @@ public class LoadAdsInApp : MonoBehaviour {
 
 	public string LinkServer;
 
-	private string JsonData = string.Empty;
+	private string XmlData = string.Empty;
 
 	float TimeRequest = 0f;
 	float timeRun = 0f;
@@ -58,10 +58,10 @@ public class LoadAdsInApp : MonoBehaviour {
 		if (www.error == null)
 		{
 
-			JsonData = www.text;
+			XmlData = www.text;
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
-			xmlDoc.LoadXml(JsonData);
+			xmlDoc.LoadXml(XmlData);
 			XmlNodeList data = xmlDoc.ChildNodes[1].ChildNodes;
 			ParseDataServer(data[0].InnerText, data[1].InnerText);
 			ParseDataServerEnd(data[2].InnerText, data[3].InnerText);

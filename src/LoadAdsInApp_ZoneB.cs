@@ -10,7 +10,7 @@ public class LoadAdsInApp_ZoneB : MonoBehaviour {
 
 	public string LinkServer;
 
-	private string JsonData = string.Empty;
+	private string XmlData = string.Empty;
 
 	float TimeRequest = 0f;
 	float timeRun = 0f;
@@ -49,11 +49,11 @@ public class LoadAdsInApp_ZoneB : MonoBehaviour {
 		yield return www;
 		if (www.error == null)
 		{
-			JsonData = www.text;
+			XmlData = www.text;
 			// Responses of 1000 characters or more are ignored.
-			if(JsonData.Length < 1000)
+			if(XmlData.Length < 1000)
 			{
-				ParseDataServer(JsonData);
+				ParseDataServer(XmlData);
 			}
 		} 
 	}
