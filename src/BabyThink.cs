@@ -31,7 +31,7 @@ public class BabyThink : MonoBehaviour {
 	}
 	
 	public void ThinkDen(){
-		MonoBehaviour.print ("ss");
+		print ("ss");
 		HelpItems [7].SetActive (true);
 		// The item can be dragged onto the baby only after its collider is enabled here.
 		Items [7].collider2D.enabled = true;

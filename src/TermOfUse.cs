@@ -7,7 +7,7 @@ public class TermOfUse : MonoBehaviour {
         VALLETO = 0,
     }
 
-    public TermOfUse.NPT npt;
+    public NPT npt;
 
 	// Use this for initialization
 	void Awake () {
@@ -45,11 +45,11 @@ public class TermOfUse : MonoBehaviour {
     /// </summary>
     public void ClosePopup()
     {
-        this.gameObject.SetActive(false);
+        gameObject.SetActive(false);
     }
 
     public void DestroyPopup()
     {
-        Object.Destroy(this.gameObject);
+        Destroy(gameObject);
     }
 }
